@@ -26,7 +26,7 @@ public static class Engine
             }
             else if (field.FieldType == typeof(Sprite))
             {
-                field.SetValue(script, new Sprite { name = field.Name });
+                field.SetValue(script, new Sprite());
             }
             else if (typeof(Component).IsAssignableFrom(field.FieldType))
             {

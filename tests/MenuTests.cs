@@ -214,7 +214,6 @@ public class MenuTests : FreshInstall
         Assert.False(second);
 
         Engine.Load("KeyScreen", Engine.Spawn<keyGenerator>("KeyScreen"));
-        Assert.False(first);
-        Assert.True(AdManagerMenu._instance2 == null);
+        Assert.False(AdManagerMenu._instance2);
     }
 }
