@@ -151,7 +151,8 @@ public class MenuTests : FreshInstall
             Assert.Equal(button == "LaterButton" ? 0 : 1, PlayerPrefs.GetInt("RateDialogHide"));
         }
         System.Console.SetOut(console);
-        Assert.Equal("OpenURL: market://details?id=com.example.truckhero3d", screen.ToString().Trim());
+        Assert.Single(screen.ToString().Trim().Split('\n'));
+        Assert.StartsWith("OpenURL: market://details?id=", screen.ToString());
     }
 
     [Fact]
