@@ -118,10 +118,10 @@ void Awake()
 	pickedCargo = PlayerPrefs.GetInt("Cargo");
 
 	//Level points setup
+		// Any scene not listed leaves levelPoints at 0. That gives a starting score of 0,
+		// which Update raises to the 500 floor.
 		if(Application.loadedLevelName == "Level1")
 			{
-			// Any scene not listed leaves levelPoints at 0. That gives a starting score of 0,
-			// which Update raises to the 500 floor.
 			levelPoints = 1.2f;
 			}
 
@@ -161,9 +161,9 @@ void Awake()
 			}
 
 	//Car setup
+	// A pickedCar outside 1–3 enables no truck and leaves carPoints at 0.
 	if(pickedCar == 1)
 		{
-		// A pickedCar outside 1–3 enables no truck and leaves carPoints at 0.
 		car1.gameObject.SetActive(true);
 		car2.gameObject.SetActive(false);
 		car3.gameObject.SetActive(false);
@@ -192,10 +192,10 @@ void Awake()
 
 	//Cargo setup
 
+	// Cargo 6 and 10 also enable the pallet floor. Cargo 11, 13 and 15 enable the front box,
+	// and cargo 14 enables the floor box.
 	if(pickedCargo == 1)
 		{
-		// Cargo 6 and 10 also enable the pallet floor. Cargo 11, 13 and 15 enable the front box,
-		// and cargo 14 enables the floor box.
 		Cargo1.gameObject.SetActive(true);
 
 		cargoPoints = 1000;
